@@ -8,13 +8,13 @@ namespace BobsBuddy
     {
         public const string CardId = "UNG_037";
 
-        public override void deathrattle()
+        public override void Deathrattle()
         {
-            base.deathrattle();
+            base.Deathrattle();
 
-            int buffAmount = doubleIfGolden(1);
+            int buffAmount = DoubleIfGolden(1);
 
-            int myID = findMyID();
+            int myID = FindMyID();
             int newID = myID;
             int failsafe = 0;
 
@@ -27,19 +27,19 @@ namespace BobsBuddy
                 }
                 else
                 {
-                    myList[newID].permanentAttackHealthBuff(buffAmount, buffAmount);
+                    friendlySide[newID].PermanentAttackHealthBuff(buffAmount, buffAmount);
                     return;
                 }
             }
             //find a new target
-            while ((newID == myID || myList[newID].health() <= 0) && failsafe < 50)
+            while ((newID == myID || friendlySide[newID].health() <= 0) && failsafe < 50)
             {
                 // Up to 50 rolls; can still miss if no other friendly minion is alive.
-                newID = simulator.getRandomNumber(0, myList.Count);
+                newID = simulator.getRandomNumber(0, friendlySide.Count);
                 failsafe++;
             }
 
-            if (myID == newID || myList[newID].health() <= 0)
+            if (myID == newID || friendlySide[newID].health() <= 0)
             {
                 // -1 records "no target" so replay skips the buff.
                 addIntToTrace(-1);
@@ -47,7 +47,7 @@ namespace BobsBuddy
             else
             {
                 addIntToTrace(newID);
-                myList[newID].permanentAttackHealthBuff(buffAmount, buffAmount);
+                friendlySide[newID].PermanentAttackHealthBuff(buffAmount, buffAmount);
             }
         }
     }
