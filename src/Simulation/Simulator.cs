@@ -124,12 +124,7 @@ namespace BobsBuddy.Simulation
         /// </summary>
         public int Run()
         {
-            var startOfCombat = playerEntities.Concat(opponentEntities).OrderBy(x => x is HeroPower ? 0 : x is Trinket ? 1 : 2)
-                .Concat(playerSide).Concat(opponentSide).OfType<IOnStartOfCombat>().ToList();
-            startOfCombat.ForEach(x => x.OnCombatStartSetup());
-            startOfCombat.ForEach(x => x.OnStartOfCombat()?.Invoke());
-            ResolveAllDeathsAndTriggers(true);
-
+            StartOfCombat();
             var playerAttacks = playerSide.Count > opponentSide.Count || (playerSide.Count == opponentSide.Count && Random.Shared.Next(2) == 0);
             var nextAttacker = new int[2];
             while (playerSide.Any() && opponentSide.Any())
@@ -165,6 +160,19 @@ namespace BobsBuddy.Simulation
             }
             var damage = playerSide.Any() ? playerTier + playerSide.Sum(x => x.tier) : opponentTier + opponentSide.Sum(x => x.tier);
             return playerSide.Any() ? damage : -damage;
+        }
+
+        /// <summary>
+        /// OnCombatStartSetup of every IOnStartOfCombat entity, then their actions: hero powers,
+        /// trinkets, quest rewards, then minions left to right. Deaths resolve after.
+        /// </summary>
+        public void StartOfCombat()
+        {
+            var startOfCombat = playerEntities.Concat(opponentEntities).OrderBy(x => x is HeroPower ? 0 : x is Trinket ? 1 : 2)
+                .Concat(playerSide).Concat(opponentSide).OfType<IOnStartOfCombat>().ToList();
+            startOfCombat.ForEach(x => x.OnCombatStartSetup());
+            startOfCombat.ForEach(x => x.OnStartOfCombat()?.Invoke());
+            ResolveAllDeathsAndTriggers(true);
         }
 
         /// <summary>
