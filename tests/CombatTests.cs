@@ -36,6 +36,16 @@ namespace BobsBuddy.Tests
         }
 
         [Fact]
+        public void AttackersTakeTurnsLeftToRight()
+        {
+            // The 0/2 takes the first hit from the left minion and the second, the kill, from The
+            // Boogeymonster, which grows by it.
+            var simulator = new Simulator(Side(Stats(Plain, 1, 5), Stats("OG_300", 1, 5)), Side(Stats(Plain, 0, 2)));
+            simulator.Run();
+            Assert.Equal(3, simulator.playerSide[1].attack());
+        }
+
+        [Fact]
         public void TauntIsAttackedBeforeAnyOtherMinion()
         {
             var taunt = Stats(Plain, 0, 5);

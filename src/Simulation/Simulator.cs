@@ -134,13 +134,13 @@ namespace BobsBuddy.Simulation
                 var attacker = Enumerable.Range(0, side.Count).Select(i => side[(nextAttacker[sideIndex] + i) % side.Count]).FirstOrDefault(x => x.attack() > 0);
                 if (attacker != null)
                 {
-                    var position = side.IndexOf(attacker);
+                    var leftOfAttacker = side.Take(side.IndexOf(attacker)).ToList();
                     for (int i = 0; i < (attacker.windfury ? 2 : 1) && attacker.IsAlive(); i++)
                     {
                         AttackWithMinion(attacker, null);
                     }
                     // The next attacker is the one to its right, or the one now in its place.
-                    nextAttacker[sideIndex] = attacker.IsAlive() ? side.IndexOf(attacker) + 1 : position;
+                    nextAttacker[sideIndex] = attacker.IsAlive() ? side.IndexOf(attacker) + 1 : leftOfAttacker.Count(side.Contains);
                     foreach (var step in EntitiesOf(true).Concat(EntitiesOf(false)).OfType<IOnAfterAttackStep>().ToList())
                     {
                         step.OnAfterAttackStep();
