@@ -113,7 +113,7 @@ namespace BobsBuddy
             return friendlySide.Skip(FindMyID() + 1).FirstOrDefault(x => x.IsAlive());
         }
 
-        public bool HasRace(Race race)
+        private bool HasRace(Race race)
         {
             return new[] { PrimaryRace, SecondaryRace }.Any(x => x == race || x == Race.ALL);
         }

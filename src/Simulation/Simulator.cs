@@ -89,7 +89,7 @@ namespace BobsBuddy.Simulation
         /// <summary>
         /// The card class whose CardId matches, else a plain Minion with the card's data.
         /// </summary>
-        public Minion CreateMinion(MinionData data, bool player)
+        private Minion CreateMinion(MinionData data, bool player)
         {
             var type = cardTypes.GetValueOrDefault(data.cardId, typeof(Minion));
             var minion = (Minion)(type.GetConstructor(Type.EmptyTypes) != null
@@ -351,7 +351,7 @@ namespace BobsBuddy.Simulation
         /// Works out the auras of the old cards again for the boards as they stand. Where a
         /// minion's health aura shrinks, its current Health drops only as far as the new maximum.
         /// </summary>
-        public void UpdateAuras()
+        private void UpdateAuras()
         {
             foreach (var side in new[] { playerSide, opponentSide })
             {
