@@ -2,7 +2,7 @@ namespace BobsBuddy
 {
     public class CobaltGuardian : Minion
     {
-        public new const string CardId = "GVG_062";
+        public const string CardId = "GVG_062";
 
         public override void FriendlyMinionSummoned(Minion summoned)
         {

@@ -4,7 +4,7 @@ namespace BobsBuddy
 {
     public class DireWolfAlpha : Minion
     {
-        public new const string CardId = "EX1_162";
+        public const string CardId = "EX1_162";
 
         public override void MyPassive(Minion affecting, bool isUndoing)
         {

@@ -2,7 +2,7 @@ namespace BobsBuddy
 {
     public class HolyMackerel : Minion
     {
-        public new const string CardId = "BGS_068";
+        public const string CardId = "BGS_068";
         public override void FriendlyMinionLostDiv(Minion lost)
         {
             base.FriendlyMinionLostDiv(lost);

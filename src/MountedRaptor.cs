@@ -6,7 +6,7 @@ namespace BobsBuddy
 {
     public class MountedRaptor : Minion
     {
-        public new const string CardId = "BGS_025";
+        public const string CardId = "BGS_025";
         public override void Deathrattle()
         {
             base.Deathrattle();

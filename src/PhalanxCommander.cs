@@ -4,7 +4,7 @@ namespace BobsBuddy
 {
     public class PhalanxCommander : Minion
     {
-        public new const string CardId = "ULD_179";
+        public const string CardId = "ULD_179";
 
         public override void MyPassive(Minion affecting, bool isUndoing)
         {

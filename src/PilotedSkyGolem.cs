@@ -6,7 +6,7 @@ namespace BobsBuddy
 {
     public class PilotedSkyGolem : Minion
     {
-        public new const string CardId = "BGS_024";
+        public const string CardId = "BGS_024";
         public override void Deathrattle()
         {
             base.Deathrattle();

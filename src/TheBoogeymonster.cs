@@ -2,7 +2,7 @@ namespace BobsBuddy
 {
     public class TheBoogeymonster : Minion
     {
-        public new const string CardId = "OG_300";
+        public const string CardId = "OG_300";
 
         public override void KilledMinion(Minion killed)
         {

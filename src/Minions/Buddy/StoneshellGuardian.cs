@@ -9,7 +9,7 @@ namespace BobsBuddy.Minions.Buddy
         Minion,
         IOnStartOfCombat
     {
-        public new const string CardId = "BG33_HERO_000_Buddy";
+        public const string CardId = "BG33_HERO_000_Buddy";
         public const string Text = "The first Triple Reward you play each turn <b><b>Discover</b>s</b> from Golden minons. <i>({0} left!)</i>";
         public const string GoldenText = "The first two Triple Rewards you play each turn <b>Discover</b> from Golden minons. <i>({0} left!)</i>";
         public StoneshellGuardian(string cardId, bool controlledByPlayer, Simulator simulator) : base(cardId, controlledByPlayer, simulator)

@@ -7,7 +7,7 @@ namespace BobsBuddy.Minions.Dragon
 {
     public class Atramedes : Minion
     {
-        public new const string CardId = "BG23_362";
+        public const string CardId = "BG23_362";
 
         public Atramedes(string cardId, bool controlledByPlayer, Simulator simulator) : base(cardId, controlledByPlayer, simulator)
         {

@@ -7,7 +7,7 @@ namespace BobsBuddy.Minions.Dragon
 {
     public class DrakonidEnforcer : Minion
     {
-        public new const string CardId = "BGS_067";
+        public const string CardId = "BGS_067";
 
         public DrakonidEnforcer(string cardId, bool controlledByPlayer, Simulator simulator) : base(cardId, controlledByPlayer, simulator)
         {

@@ -8,7 +8,7 @@ namespace BobsBuddy.Minions.Dragon
 {
     public class HeraldofFlame : Minion
     {
-        public new const string CardId = "BGS_032";
+        public const string CardId = "BGS_032";
 
         public HeraldofFlame(string cardId, bool controlledByPlayer, Simulator simulator) : base(cardId, controlledByPlayer, simulator)
         {

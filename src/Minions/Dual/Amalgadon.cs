@@ -9,7 +9,7 @@ namespace BobsBuddy.Minions.Dual
 {
     public class Amalgadon : Minion, IBattlecry
     {
-        public new const string CardId = "BGS_069";
+        public const string CardId = "BGS_069";
 
         public Amalgadon(string cardId, bool controlledByPlayer, Simulator simulator) : base(cardId, controlledByPlayer, simulator)
         {

@@ -6,7 +6,7 @@ namespace BobsBuddy.Minions.Dual
 {
     public class WitheredSpearhide : Minion
     {
-        public new const string CardId = "BG27_006";
+        public const string CardId = "BG27_006";
 
         public WitheredSpearhide(string cardId, bool controlledByPlayer, Simulator simulator) : base(cardId, controlledByPlayer, simulator)
         {

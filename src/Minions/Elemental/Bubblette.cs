@@ -5,7 +5,7 @@ namespace BobsBuddy.Minions.Elemental
 {
     public class Bubblette : Minion, IOnTakeDamage
     {
-        public new const string CardId = "BG_TID_713";
+        public const string CardId = "BG_TID_713";
 
         public Bubblette(string cardId, bool controlledByPlayer, Simulator simulator) : base(cardId, controlledByPlayer, simulator)
         {

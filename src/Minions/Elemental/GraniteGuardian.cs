@@ -6,7 +6,7 @@ namespace BobsBuddy.Minions.Elemental
 {
     public class GraniteGuardian : Minion, IOnFriendlyMinionIsAttacked
     {
-        public new const string CardId = "BG24_001";
+        public const string CardId = "BG24_001";
 
         public GraniteGuardian(string cardId, bool controlledByPlayer, Simulator simulator) : base(cardId, controlledByPlayer, simulator)
         {

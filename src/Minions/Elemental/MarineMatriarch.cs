@@ -6,7 +6,7 @@ namespace BobsBuddy.Minions.Elemental
 {
     public class MarineMatriarch : Minion, IOnTakeDamage
     {
-        public new const string CardId = "BG29_610";
+        public const string CardId = "BG29_610";
 
         public MarineMatriarch(string cardId, bool controlledByPlayer, Simulator simulator) : base(cardId, controlledByPlayer, simulator)
         {

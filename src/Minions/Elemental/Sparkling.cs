@@ -9,7 +9,7 @@ namespace BobsBuddy.Minions.Elemental
     /// </summary>
     public class Sparkling : Minion, IBattlecry
     {
-        public new const string CardId = "BG27_019";
+        public const string CardId = "BG27_019";
 
         public Sparkling(string cardId, bool controlledByPlayer, Simulator simulator) : base(cardId, controlledByPlayer, simulator)
         {

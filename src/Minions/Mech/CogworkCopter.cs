@@ -7,7 +7,7 @@ namespace BobsBuddy.Minions.Mech
 {
     public class CogworkCopter : Minion
     {
-        public new const string CardId = "BG24_008";
+        public const string CardId = "BG24_008";
 
         public CogworkCopter(string cardId, bool controlledByPlayer, Simulator simulator) : base(cardId, controlledByPlayer, simulator)
         {

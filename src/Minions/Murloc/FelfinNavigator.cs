@@ -7,7 +7,7 @@ namespace BobsBuddy.Minions.Murloc
 {
     public class FelfinNavigator : Minion, IBattlecry
     {
-        public new const string CardId = "BG_BT_010";
+        public const string CardId = "BG_BT_010";
 
         public FelfinNavigator(string cardId, bool controlledByPlayer, Simulator simulator) : base(cardId, controlledByPlayer, simulator)
         {

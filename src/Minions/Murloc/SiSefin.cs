@@ -8,7 +8,7 @@ namespace BobsBuddy.Minions.Murloc
 {
     public class SiSefin : Minion, IAvenge
     {
-        public new const string CardId = "BG21_009";
+        public const string CardId = "BG21_009";
 
         public SiSefin(string cardId, bool controlledByPlayer, Simulator simulator) : base(cardId, controlledByPlayer, simulator)
         {

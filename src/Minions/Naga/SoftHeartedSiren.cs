@@ -6,7 +6,7 @@ namespace BobsBuddy.Minions.Naga
 {
     public class SoftHeartedSiren : Minion, IOnTakeDamage
     {
-        public new const string CardId = "BG26_590";
+        public const string CardId = "BG26_590";
 
         public SoftHeartedSiren(string cardId, bool controlledByPlayer, Simulator simulator) : base(cardId, controlledByPlayer, simulator)
         {

@@ -5,7 +5,7 @@ namespace BobsBuddy.Minions.Neutral
 {
     public class ChampionOfYshaarj : Minion, IOnFriendlyMinionIsAttacked
     {
-        public new const string CardId = "BGS_111";
+        public const string CardId = "BGS_111";
 
         public ChampionOfYshaarj(string cardId, bool controlledByPlayer, Simulator simulator) : base(cardId, controlledByPlayer, simulator)
         {

@@ -6,7 +6,7 @@ namespace BobsBuddy.Minions.Neutral
 {
     public class FairyTaleCaroler : Minion, IBattlecry
     {
-        public new const string CardId = "BG26_001";
+        public const string CardId = "BG26_001";
 
         public FairyTaleCaroler(string cardId, bool controlledByPlayer, Simulator simulator) : base(cardId, controlledByPlayer, simulator)
         {

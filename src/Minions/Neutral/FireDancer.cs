@@ -7,7 +7,7 @@ namespace BobsBuddy.Minions.Neutral
 {
     public class FireDancer : Minion
     {
-        public new const string CardId = "BG29_843";
+        public const string CardId = "BG29_843";
 
         public FireDancer(string cardId, bool controlledByPlayer, Simulator simulator) : base(cardId, controlledByPlayer, simulator)
         {

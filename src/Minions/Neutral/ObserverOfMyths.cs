@@ -5,7 +5,7 @@ namespace BobsBuddy.Minions.Neutral
 {
     public class ObserverOfMyths : Minion, IOnFriendlyMinionSummoned
     {
-        public new const string CardId = "BG_TTN_078";
+        public const string CardId = "BG_TTN_078";
 
         public ObserverOfMyths(string cardId, bool controlledByPlayer, Simulator simulator) : base(cardId, controlledByPlayer, simulator)
         {

@@ -5,7 +5,7 @@ namespace BobsBuddy.Minions.Neutral
 {
     public class QirajiHarbinger : Minion, IOnFriendlyMinionDied
     {
-        public new const string CardId = "BGS_112";
+        public const string CardId = "BGS_112";
 
         public QirajiHarbinger(string cardId, bool controlledByPlayer, Simulator simulator) : base(cardId, controlledByPlayer, simulator)
         {

@@ -7,7 +7,7 @@ namespace BobsBuddy.Minions.Neutral
 {
     public class TheTideRazor : Minion
     {
-        public new const string CardId = "BGS_079";
+        public const string CardId = "BGS_079";
         /// <summary>
         /// Built once and shared by all instances: every pirate in HearthDb's BaconPoolMinions.
         /// </summary>

@@ -6,7 +6,7 @@ namespace BobsBuddy.Minions.Neutral
 {
     public class TormentedRitualist : Minion
     {
-        public new const string CardId = "BGS_201";
+        public const string CardId = "BGS_201";
 
         public TormentedRitualist(string cardId, bool controlledByPlayer, Simulator simulator) : base(cardId, controlledByPlayer, simulator)
         {

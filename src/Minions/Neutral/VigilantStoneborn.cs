@@ -7,7 +7,7 @@ namespace BobsBuddy.Minions.Neutral
 {
     public class VigilantStoneborn : Minion, IBattlecry
     {
-        public new const string CardId = "BG24_023";
+        public const string CardId = "BG24_023";
 
         public VigilantStoneborn(string cardId, bool controlledByPlayer, Simulator simulator) : base(cardId, controlledByPlayer, simulator)
         {

@@ -5,7 +5,7 @@ namespace BobsBuddy.Minions.Neutral
 {
     public class WaxriderTogwaggle : Minion, IOnFriendlyMinionKilledEnemy
     {
-        public new const string CardId = "BGS_035";
+        public const string CardId = "BGS_035";
 
         public WaxriderTogwaggle(string cardId, bool controlledByPlayer, Simulator simulator) : base(cardId, controlledByPlayer, simulator)
         {

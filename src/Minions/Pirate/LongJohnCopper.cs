@@ -7,7 +7,7 @@ namespace BobsBuddy.Minions.Pirate
 {
     public class LongJohnCopper : Minion, IOnTakeDamage
     {
-        public new const string CardId = "BG29_831";
+        public const string CardId = "BG29_831";
 
         public LongJohnCopper(string cardId, bool controlledByPlayer, Simulator simulator) : base(cardId, controlledByPlayer, simulator)
         {

@@ -7,7 +7,7 @@ namespace BobsBuddy.Minions.Quillboar
 {
     public class BristlingBuffoon : Minion, IOnTakeDamage
     {
-        public new const string CardId = "BG29_160";
+        public const string CardId = "BG29_160";
 
         public BristlingBuffoon(string cardId, bool controlledByPlayer, Simulator simulator) : base(cardId, controlledByPlayer, simulator)
         {

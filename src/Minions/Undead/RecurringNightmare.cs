@@ -7,7 +7,7 @@ namespace BobsBuddy.Minions.Undead
 {
     public class RecurringNightmare : Minion
     {
-        public new const string CardId = "BG26_055";
+        public const string CardId = "BG26_055";
 
         public RecurringNightmare(string cardId, bool controlledByPlayer, Simulator simulator) : base(cardId, controlledByPlayer, simulator)
         {
