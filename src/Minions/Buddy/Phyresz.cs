@@ -21,8 +21,8 @@ namespace BobsBuddy.Minions.Buddy
                 // excluding Phyresz copies. The list is built once, so two draws may copy the same
                 // minion.
                 List<Minion> possibles = friendlySide.Where(x => x.cardID != CardId && friendlySide.Count(y => y.cardID == x.cardID) == 1).ToList();
-                int TogetherTime = golden ? 2 : 1;
-                for (int i = 0; i < TogetherTime; i++)
+                int draws = golden ? 2 : 1;
+                for (int i = 0; i < draws; i++)
                 {
                     // With no candidates, nothing is added to hand.
                     if (possibles.TryGetRandom(out Minion gain))

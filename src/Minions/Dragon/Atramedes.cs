@@ -18,12 +18,12 @@ namespace BobsBuddy.Minions.Dragon
             return new Action(() =>
             {
                 // Golden runs two full rounds, each processed before the next begins.
-                var sides = golden ? 2 : 1;
-                for (int i = 0; i < sides; i++)
+                var rounds = golden ? 2 : 1;
+                for (int i = 0; i < rounds; i++)
                 {
                     // 3 damage to the target and to each adjacent minion. A target at a board edge
                     // has only one neighbour.
-                    List<Damage> minions = new List<Damage>()
+                    List<Damage> damages = new List<Damage>()
                     {
                         new Damage(3, target, this)
                     };
@@ -32,17 +32,17 @@ namespace BobsBuddy.Minions.Dragon
                     var left = target.GetLeftNeighbor();
                     if (left != null)
                     {
-                        minions.Add(new Damage(3, left, this));
+                        damages.Add(new Damage(3, left, this));
                     }
 
                     var right = target.GetRightNeighbor();
                     if (right != null)
                     {
-                        minions.Add(new Damage(3, right, this));
+                        damages.Add(new Damage(3, right, this));
                     }
 
                     // Each round's hits are one batch.
-                    simulator.ProcessDamage(minions);
+                    simulator.ProcessDamage(damages);
                 }
             });
         }

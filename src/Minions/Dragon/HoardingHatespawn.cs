@@ -28,15 +28,15 @@ namespace BobsBuddy.Minions.Dragon
 
                 // Groups living enemies by health and keeps only the highest-health group. An
                 // empty or all-dead enemy side yields null, and nothing happens.
-                var groupedDF = opposingSide
+                var healthiestGroup = opposingSide
                     .Where(x => x.IsAlive())
                     .Select(x => new { Health = x.health(), Minion = x })
                     .GroupBy(x => x.Health)
                     .OrderByDescending(x => x.Key)
                     .FirstOrDefault();
 
-                IEnumerable<Minion> highestDFGroup = groupedDF?.Select(_ => _.Minion).ToList();
-                if (highestDFGroup != null && highestDFGroup.TryGetRandom(out Minion target))
+                IEnumerable<Minion> healthiestMinions = healthiestGroup?.Select(_ => _.Minion).ToList();
+                if (healthiestMinions != null && healthiestMinions.TryGetRandom(out Minion target))
                 {
                     // The debuff is clamped to what the target has, so only stats actually removed
                     // are gained. A debuff of 10 against a 4/15 moves 4 attack and 10 health.

@@ -22,9 +22,9 @@ namespace BobsBuddy.Minions.Neutral
         {
             return new Action<Minion>((Minion minion) =>
             {
-                // The number of damage passes, not board sides: 1, or 2 when golden.
-                var sides = golden ? 2 : 1;
-                for (int i = 0; i < sides; i++)
+                // The number of damage passes: 1, or 2 when golden.
+                var passes = golden ? 2 : 1;
+                for (int i = 0; i < passes; i++)
                 {
                     // Each pass is its own batch of 1 damage to every minion on both sides. Golden
                     // deals two separate hits rather than one hit of 2.

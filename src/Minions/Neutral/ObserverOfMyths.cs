@@ -17,10 +17,10 @@ namespace BobsBuddy.Minions.Neutral
             if(summoned.attack() > this.attack())
             {
                 // 1 attack, or 2 when golden, given to every friendly minion including this one.
-                var damage = DoubleIfGolden(1);
+                var amount = DoubleIfGolden(1);
                 foreach (var minion in friendlySide)
                 {
-                    minion.IncreaseStats(damage, 0);
+                    minion.IncreaseStats(amount, 0);
                 }
             }
         };
