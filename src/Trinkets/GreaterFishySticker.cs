@@ -1,4 +1,5 @@
 using System;
+using BobsBuddy.Minions.Beast;
 using BobsBuddy.Simulation;
 
 namespace BobsBuddy.Trinkets
@@ -17,7 +18,7 @@ namespace BobsBuddy.Trinkets
             {
                 // The summon is built with a flag set, unlike the lesser sticker's plain card-id
                 // call; index friendlySide.Count places it at the right end.
-                var summon = new Summon("TB_BaconShop_HP_105t", true);
+                var summon = new Summon(FishOfNzoth.CardId, true);
                 simulator.TrySummonMinion(summon, friendlySide, friendlySide.Count, this);
             };
         }

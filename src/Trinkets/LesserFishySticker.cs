@@ -1,4 +1,5 @@
 using System;
+using BobsBuddy.Minions.Beast;
 using BobsBuddy.Simulation;
 
 namespace BobsBuddy.Trinkets
@@ -17,7 +18,7 @@ namespace BobsBuddy.Trinkets
             {
                 // Summons the same card as the greater sticker, appended at the right end via
                 // index friendlySide.Count.
-                simulator.TrySummonMinion("TB_BaconShop_HP_105t", friendlySide, friendlySide.Count, this);
+                simulator.TrySummonMinion(FishOfNzoth.CardId, friendlySide, friendlySide.Count, this);
             };
         }
     }

@@ -26,7 +26,7 @@ namespace BobsBuddy.Quests.Rewards
             {
                 // Only minion cards in the friendly hand are candidates; other card types are
                 // dropped before the random pick.
-                var minions = friendlyHand.Cast<CardEntity>().Where(x => x is MinionCardEntity).Cast<MinionCardEntity>().ToList();
+                var minions = friendlyHand.Where(x => x is MinionCardEntity).Cast<MinionCardEntity>().ToList();
                 // With no minion card in hand the effect does nothing.
                 if (SafeRandom.TryGetRandom(minions, out MinionCardEntity target))
                 {
