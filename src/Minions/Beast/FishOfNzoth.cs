@@ -1,7 +1,6 @@
 using BobsBuddy.Simulation;
 using System;
 using System.Collections.Generic;
-using System.Runtime.CompilerServices;
 
 namespace BobsBuddy.Minions.Beast
 {

@@ -4,9 +4,6 @@ using BobsBuddy.Simulation;
 
 namespace BobsBuddy.Minions.Elemental
 {
-    /// <summary>
-    /// Named Sparkling although the file is SnowyOwl.cs.
-    /// </summary>
     public class Sparkling : Minion, IBattlecry
     {
         public const string CardId = "BG27_019";

@@ -1,5 +1,4 @@
 using System;
-using System.Data.SqlTypes;
 using BobsBuddy.Simulation;
 
 namespace BobsBuddy.Minions.Neutral
